@@ -46,5 +46,55 @@ namespace magic.Properties
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { resourceCulture = value; }
         }
+        internal static string lastExecDate
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("lastExecDate", resourceCulture); }
+        }
+        internal static string ramOn
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("ramOn", resourceCulture); }
+        }
+        internal static string ramOff
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("ramOff", resourceCulture); }
+        }
+        internal static string console_mess
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("console_mess", resourceCulture); }
+        }
+        internal static string magicTitle
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("magicTitle", resourceCulture); }
+        }
+        internal static string alert_appname
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("alert_appname", resourceCulture); }
+        }
+        internal static string reporter
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("reporter", resourceCulture); }
+        }
+        internal static string procFinish
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("procFinish", resourceCulture); }
+        }
+        internal static string procResult
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("procResult", resourceCulture); }
+        }
+        internal static string errorfound
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return ResourceManager.GetString("errorfound", resourceCulture); }
+        }
     }
 }
