@@ -166,10 +166,12 @@ namespace magic.Tests
             DosDevice.DefineDosDevice(0, "A:", "/tmp");
             Settings.Default.PortNumber = 8123;
 
+            NotifyIcon tray = Ui.Get<NotifyIcon>(form, "iconNotify");
             Ui.Get<ToolStripButton>(form, "butQuit").PerformClick();
             Settings.Default.Reload();
 
             Assert.True(form.IsDisposed);
+            Assert.Null(tray.Icon);
             Assert.Equal(8123, Settings.Default.PortNumber);
             Assert.False(FoinMounted());
             Settings.Default.Reset();

@@ -40,6 +40,7 @@ namespace magic.Tests
                 Ui.Get<Button>(param, "btnRemove").PerformClick();
                 port.Text = "9002";
                 Ui.Get<Button>(param, "btnClose").PerformClick();
+                Settings.Default.Reload();
 
                 Assert.Equal(9002, Settings.Default.PortNumber);
                 Assert.Equal(new[] { "10.0.0.1", "10.0.0.9" }, Settings.Default.ListeIpAuth.Cast<string>());

@@ -227,6 +227,13 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// <param name="info"></param>
         private void WriteInfoConsole(string info)
         {
+            // Le worker TCP écrit aussi ici : son texte passe par le thread de la fenêtre, seul à
+            // pouvoir modifier la console sans risque.
+            if (this.txtConsole.InvokeRequired)
+            {
+                this.txtConsole.BeginInvoke(new Action<string>(this.WriteInfoConsole), info);
+                return;
+            }
             try
             {
                 // Clears the console before it would overflow, keeping 250 characters of headroom
@@ -845,6 +852,9 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             if (disposing && components != null)
             {
                 components.Dispose();
+                // Sous Mono, le conteneur ne reçoit pas l'icône : elle est libérée ici, sinon son
+                // finaliseur bloque la sortie du programme.
+                iconNotify.Dispose();
             }
             base.Dispose(disposing);
         }
