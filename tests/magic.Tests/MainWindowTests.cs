@@ -18,13 +18,6 @@ namespace magic.Tests
             return DosDevice.QueryDosDevice("A:", new StringBuilder(256), 256) != 0;
         }
 
-        private static string TempFile(string name)
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
-            return Path.Combine(dir, name);
-        }
-
         [Fact]
         public void Start_ShowsTitleDateToolbarAndTray_AndRemountsTheFoinDisk()
         {
@@ -49,7 +42,7 @@ namespace magic.Tests
         [Fact]
         public void OpenVide_ShowsTheChosenFileAndHandsItToMagic()
         {
-            string vid = TempFile("vid-hosp.txt");
+            string vid = Ui.TempFile("vid-hosp.txt");
             File.WriteAllText(vid, Records.Vid(2011));
             Form1 form = Ui.ShowMain();
             try
@@ -68,7 +61,7 @@ namespace magic.Tests
         [Fact]
         public void OpenHosp_EmptiesTheChosenFileAndHandsItToMagic()
         {
-            string ano = TempFile("ano-hosp.csv");
+            string ano = Ui.TempFile("ano-hosp.csv");
             File.WriteAllText(ano, "ancien contenu");
             Form1 form = Ui.ShowMain();
             try
@@ -88,7 +81,7 @@ namespace magic.Tests
         [Fact]
         public void ExecProcess_WritesAnoHospAndReport_OrWarnsOfAMissingFile()
         {
-            string vid = TempFile("vid-hosp.txt");
+            string vid = Ui.TempFile("vid-hosp.txt");
             File.WriteAllLines(vid, new[] { Records.Vid(2011), Records.Vid(2012) });
             Form1 form = Ui.ShowMain();
             try
@@ -222,7 +215,7 @@ namespace magic.Tests
             Directory.CreateDirectory(Ui.AppData);
             string ram = Path.Combine(Ui.AppData, "RAM.exe");
             string vfd = Path.Combine(Ui.AppData, "vfd.exe");
-            string started = TempFile("started");
+            string started = Ui.TempFile("started");
             File.WriteAllText(ram, "#!/bin/sh\necho ram >> " + started + "\n");
             File.Delete(vfd);
             Process.Start("chmod", "+x " + ram).WaitForExit();

@@ -23,12 +23,10 @@ namespace magic.Tests
         /// </summary>
         public static string AnoHospFile(params string[] records)
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
             Magic magic = new Magic();
             magic.Init();
-            magic.VidHospFile = Path.Combine(dir, "vid-hosp.txt");
-            magic.AnoHospFile = Path.Combine(dir, "ano-hosp.csv");
+            magic.VidHospFile = Ui.TempFile("vid-hosp.txt");
+            magic.AnoHospFile = Path.ChangeExtension(magic.VidHospFile, ".csv");
             File.WriteAllLines(magic.VidHospFile, records);
             magic.ProcessFile();
             magic.Cleanup();

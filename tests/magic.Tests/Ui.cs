@@ -26,6 +26,16 @@ namespace magic.Tests
             public string Message;
         }
 
+        /// <summary>
+        /// A path of the given name in a new folder of its own.
+        /// </summary>
+        public static string TempFile(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
         public static Form1 ShowMain()
         {
             Form1 form = new Form1();

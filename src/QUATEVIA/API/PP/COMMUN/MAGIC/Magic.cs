@@ -94,10 +94,11 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             string datNaiss = e.Substring(entete + 15, 8);
             string sexe = e.Substring(entete + 23, 1);
             string sejour = e.Substring(entete + 24, 20);
+            DateTime? naiss = LireDate(datNaiss);
 
             StringBuilder ano = new StringBuilder(e.Substring(0, entete));
             ano.Append(CodeNir(nir, cle));
-            ano.Append(Vide(datNaiss) ? ' ' : (LireDate(datNaiss) != null ? '1' : '0'));
+            ano.Append(Vide(datNaiss) ? ' ' : (naiss != null ? '1' : '0'));
             ano.Append(Vide(sexe) ? ' ' : (sexe == "1" || sexe == "2" ? '1' : '0'));
             ano.Append(Vide(sejour) ? ' ' : '1');
             ano.Append(NumeroAnonyme(nir + datNaiss + sexe));
@@ -105,7 +106,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             int pos = entete + 44;
             for (int i = 0; i < nbZones; i++)
             {
-                ano.Append(CodeZone(i, e.Substring(pos, LargeurFact[i]), datNaiss));
+                ano.Append(CodeZone(i, e.Substring(pos, LargeurFact[i]), naiss));
                 pos += LargeurFact[i];
             }
             ano.Append(e.Substring(entete + 44));
@@ -156,7 +157,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             }
             long n;
             int c;
-            bool chiffres = nir.Length == 13 && long.TryParse(nir, NumberStyles.None, CultureInfo.InvariantCulture, out n)
+            bool chiffres = long.TryParse(nir, NumberStyles.None, CultureInfo.InvariantCulture, out n)
                             && int.TryParse(cle, NumberStyles.None, CultureInfo.InvariantCulture, out c)
                             && c == 97 - (n % 97);
             return chiffres ? '1' : '0';
@@ -166,7 +167,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// ' ' zone absente (ou à zéro pour le nombre de venues et les montants), '1' renseignée ;
         /// la date d'hospitalisation donne '0' invalide, '1' avant la naissance, '2' sinon
         /// </summary>
-        private static char CodeZone(int i, string zone, string datNaiss)
+        private static char CodeZone(int i, string zone, DateTime? naiss)
         {
             if (Vide(zone) || (i >= PremZoneZero && i <= DernZoneZero && Vide(zone.Replace('0', ' '))))
             {
@@ -175,7 +176,6 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             if (i == ZoneDateHospit)
             {
                 DateTime? hospit = LireDate(zone);
-                DateTime? naiss = LireDate(datNaiss);
                 if (hospit == null)
                 {
                     return '0';
