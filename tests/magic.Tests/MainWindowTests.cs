@@ -201,6 +201,7 @@ namespace magic.Tests
                 Ui.Call(form, "iconNotify_DoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Ui.Pump();
                 Assert.True(Shown(form));
+                Assert.True(form.Visible);
                 Assert.Equal(FormWindowState.Normal, form.WindowState);
             }
             finally

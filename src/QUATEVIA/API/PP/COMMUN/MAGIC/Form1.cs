@@ -192,9 +192,13 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// <param name="e"></param>
         private void iconNotify_DoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            // Mono raises a resize inside Show while WindowState still reads Minimized, and
+            // Form1_Resize would hide the window again: it is detached for that call only.
+            this.Resize -= new System.EventHandler(this.Form1_Resize);
             this.Show();
+            this.Resize += new System.EventHandler(this.Form1_Resize);
             // Show alone would leave a hidden, minimised window minimised, so the state is reset
-            // to Normal.
+            // to Normal; that resize updates the tray icon.
             this.WindowState = FormWindowState.Normal;
         }
 
