@@ -39,8 +39,7 @@ namespace DosDeviceLinks
 			}
 			else
 			{
-				DefineDosDevice(0, deviceName, targetPath);
-				return true;
+				return DefineDosDevice(0, deviceName, targetPath);
 			}
 		}
 

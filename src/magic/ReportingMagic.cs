@@ -1183,6 +1183,7 @@ namespace magic
         {
             try
             {
+                NbTotInput = Enreg163 = Enreg186 = CtlEnregMagic = 0;
                 NIR163Error60 = NIR163Error61 = NIR163 = DatNaiss163 = DatNaiss163Error = Sexe163 = Sexe163Error = 
 				IDADMSej163 = CodeGR163Error = TM163 = PECFJ163 = NATASS163 = TYPCTR163 = SEJFACTA163 = NONFACTA163 = 
 				Fact18Eur163Error = NBVENFAC163 = MntTm163 = MntFj163 = MntRembAm163 = MntMajorPs163Error = MntBr163Error = 

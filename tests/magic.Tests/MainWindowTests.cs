@@ -32,6 +32,12 @@ namespace magic.Tests
                 Assert.NotNull(Ui.Get<ToolStripButton>(form, "butListen").Image);
                 Assert.NotNull(Ui.Get<NotifyIcon>(form, "iconNotify").Icon);
                 Assert.False(FoinMounted());
+
+                // A repaint leaves the disk mounted at start as it is.
+                DosDevice.DefineDosDevice(0, "A:", "/tmp");
+                form.Refresh();
+                Ui.Pump();
+                Assert.True(FoinMounted());
             }
             finally
             {

@@ -21,9 +21,9 @@ namespace magic.Tests
                 client.Connect(address, port);
                 client.ReceiveTimeout = 10000;
                 NetworkStream stream = client.GetStream();
-                byte[] bytes = Encoding.ASCII.GetBytes(record);
+                // The service reads and writes with the system encoding, so the client does too.
+                byte[] bytes = Encoding.Default.GetBytes(record);
                 stream.Write(bytes, 0, bytes.Length);
-                // The service writes with the system encoding, so the client reads with it.
                 return new System.IO.StreamReader(stream, Encoding.Default).ReadToEnd();
             }
         }
@@ -69,6 +69,11 @@ namespace magic.Tests
                 WaitUntil(() => console.Text.Contains(string.Format(Resource1.deconnect_msg, address, host)));
                 Assert.Contains(string.Format(Resource1.connect_req, address, host), console.Text);
                 Assert.Contains(string.Format(Resource1.connect_accept, address, host), console.Text);
+
+                // Accented letters reach Magic as the client wrote them.
+                magic.VidHosp = Records.Vid(2011, stay: "SÉJOUR é            ");
+                magic.Process();
+                Assert.Equal(magic.AnoHosp + '\0', Send(address, port, magic.VidHosp));
 
                 Settings.Default.ListeIpAuth.Clear();
                 Assert.Equal("", Send(address, port, record));

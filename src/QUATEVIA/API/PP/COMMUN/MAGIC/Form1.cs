@@ -35,6 +35,11 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// unmounted and remounted.
         /// </summary>
         private bool minimize ;
+        /// <summary>
+        /// Set once FormLoading has mounted the RAM disk, so the repaints that call it again leave
+        /// the disk as it is.
+        /// </summary>
+        private bool foinMonte ;
         private int portNumber;
         private StringCollection listeIpAuth;
         private string vidHospFile ;
@@ -111,16 +116,20 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                 // status bar
                 if (minimize )
                 {
-                    // Unmount runs before mount. Because Form1_Paint calls this method, the pair
-                    // runs again on every repaint while the setting is on.
+                    // Unmount runs before mount, on the first call only: Form1_Paint calls this
+                    // method again on every repaint.
                     magic.VirtualFoin foin = new magic.VirtualFoin();
                     // Menu
                     this.butMounter.Image = global::magic.Resource1.RamBitmap;
                     // The designer hides butMounter, so its image and tool tip only show if it is
                     // made visible.
                     this.butMounter.ToolTipText = magic.Properties.Resources.ramOn;
-                    foin.UnMountDiskFoin ();
-                    foin.MountDiskFoin ();
+                    if (!foinMonte)
+                    {
+                        foin.UnMountDiskFoin ();
+                        foin.MountDiskFoin ();
+                        foinMonte = true;
+                    }
                 }
                 else
                 {
@@ -397,8 +406,8 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         }
 
         /// <summary>
-        /// Every repaint rereads settings, resets the date label and button images, and remounts
-        /// the RAM disk when SimulFoin is set.
+        /// Every repaint rereads settings and resets the date label and button images; the RAM
+        /// disk stays as Form1_Load mounted it.
         /// </summary>
         private void Form1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
@@ -545,9 +554,9 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                 wMagic.AnoHospFile = this.txtOU.Text ;
                 this.ToolTip1.SetToolTip(this.txtOU, this.txtOU.Text);
             }
-            // Cleared whether or not a file was chosen; Form1_Resize reads this flag for the tray
-            // icon.
-            this.simulFoin = false;
+            // Form1_Resize reads this flag for the tray icon; choosing a file leaves listening as
+            // it is.
+            this.simulFoin = this.butListen.Checked;
         }
         #endregion
 
@@ -666,9 +675,16 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                     // Reduces the remote endpoint to its address text, which is what listeIpAuth
                     // is compared against and what the console shows.
                     IPc = System.Net.IPAddress.Parse(((IPEndPoint)LastSocket.RemoteEndPoint).Address.ToString()).ToString();
-                    // A reverse lookup on every connection. If it throws, the catch below stops
-                    // the listener.
-                    IPcname = Dns.GetHostByAddress(IPc).HostName;
+                    // A reverse lookup on every connection; an address with no reverse entry is
+                    // shown as its own name.
+                    try
+                    {
+                        IPcname = Dns.GetHostByAddress(IPc).HostName;
+                    }
+                    catch (SocketException)
+                    {
+                        IPcname = IPc;
+                    }
                     this.WriteInfoConsole(string.Format( magic.Resource1.connect_req ,IPc ,IPcname));
                     // A single Receive call reads at most 6000 bytes; anything beyond that or sent
                     // later is not read. If the client sends nothing before closing, n is 0 and
@@ -686,9 +702,8 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                             StreamWriter sw = new StreamWriter(ns, System.Text.Encoding.Default);
                             int n = 0;
                             n = LastSocket.Receive(bytes, bytes.Length, SocketFlags.None);
-                            // Decoded as ASCII, so any byte above 127 becomes '?'. The reply is
-                            // written with the system ANSI encoding.
-                            wMagic.VidHosp = System.Text.Encoding.ASCII.GetString(bytes, 0, n);
+                            // Decoded with the system encoding, the one the reply is written with.
+                            wMagic.VidHosp = System.Text.Encoding.Default.GetString(bytes, 0, n);
                             // Process turns wMagic.VidHosp into wMagic.AnoHosp; that state is
                             // shared with the file run in butExecProcess_Click.
                             wMagic.Process();
