@@ -29,12 +29,12 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// <summary>
         /// True while listening. Form1_Resize reads it to choose the tray icon and its text.
         /// </summary>
-        private bool simulFoin ;
+        private bool enEcoute ;
         /// <summary>
         /// Holds the SimulFoin setting after FormLoading, and decides whether the RAM disk is
         /// unmounted and remounted.
         /// </summary>
-        private bool minimize ;
+        private bool simulFoin ;
         /// <summary>
         /// Set once FormLoading has mounted the RAM disk, so the repaints that call it again leave
         /// the disk as it is.
@@ -96,14 +96,14 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
 
                 // This true value is replaced a few lines below by the SimulFoin setting, so that
                 // setting alone picks the branch.
-                minimize = true;
+                simulFoin = true;
                 // chargement des paramétres
                 portNumber = magic.Properties.Settings.Default.PortNumber;
                 // The same collection object is read by the listener loop on the worker thread.
                 listeIpAuth = magic.Properties.Settings.Default.ListeIpAuth;
 
                 // Simulation
-                minimize = magic.Properties.Settings.Default.SimulFoin;
+                simulFoin = magic.Properties.Settings.Default.SimulFoin;
 
                 // affichage
                 this.lblDateExec.Text = string.Format(magic.Properties.Resources.lastExecDate, magic.Properties.Settings.Default.DateDernTt.ToString());
@@ -114,7 +114,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                 this.butParam.Image = global::magic.Resource1.Settings;
 
                 // status bar
-                if (minimize )
+                if (simulFoin )
                 {
                     // Unmount runs before mount, on the first call only: Form1_Paint calls this
                     // method again on every repaint.
@@ -174,9 +174,9 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// <param name="e"></param>
         private void Form1_Resize(object sender, EventArgs e)
         {
-            // The tray icon mirrors simulFoin on each resize, including the resize caused by
+            // The tray icon mirrors enEcoute on each resize, including the resize caused by
             // minimising.
-            if (this.simulFoin)
+            if (this.enEcoute)
             {
                 this.iconNotify.Icon = magic.Resource1.OnIcon;
                 this.iconNotify.Text = string.Format(magic.Resource1.on_msg, portNumber);
@@ -228,7 +228,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void mnuQuitter2_Click(object sender, EventArgs e)
+        private void butQuit_Click(object sender, EventArgs e)
         {
             this.Close();
             this.Dispose();
@@ -272,11 +272,11 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// Wired to butListen.CheckStateChanged. With CheckOnClick each click flips Checked, so one
         /// click starts listening and the next stops it.
         /// </summary>
-        private void btnCommand1_Click(object sender, EventArgs e)
+        private void butListen_CheckStateChanged(object sender, EventArgs e)
         {
             // détermine si on est en écoute ou non
 
-            this.simulFoin = butListen.Checked;
+            this.enEcoute = butListen.Checked;
              
             // récup de son nom
             IPHostEntry IPHost = System.Net.Dns.Resolve(System.Net.Dns.GetHostName());
@@ -291,9 +291,9 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             this.DtServeur.sPort = this.portNumber;
 
             // on lance ou non l'écoute
-            if (this.simulFoin)
+            if (this.enEcoute)
             {
-                // Ecouter sets simulFoin and starts the worker before the tray icon switches to
+                // Ecouter sets enEcoute and starts the worker before the tray icon switches to
                 // the on state.
                 this.Ecouter();
                 this.iconNotify.Icon = magic.Resource1.OnIcon ;
@@ -556,7 +556,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             }
             // Form1_Resize reads this flag for the tray icon; choosing a file leaves listening as
             // it is.
-            this.simulFoin = this.butListen.Checked;
+            this.enEcoute = this.butListen.Checked;
         }
         #endregion
 
@@ -579,7 +579,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                     this.eventTCPEcoute.RunWorkerAsync(this.DtServeur);
                 }
                 // Set after the worker is queued; the worker clears it again if its loop fails.
-                this.simulFoin = true;
+                this.enEcoute = true;
             }
             catch (Exception ex)
             {
@@ -619,7 +619,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                 {
                     this.WriteInfoConsole(magic.Resource1.stop_msg);
                     this.Etat("Stop");
-                    this.simulFoin=false;
+                    this.enEcoute=false;
                     eventTCP.Stop();
                     // With the field null, the next DoWork builds a new listener.
                     eventTCP = null;
@@ -628,7 +628,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             catch (Exception ex)
             {
                 // Any failure while stopping still marks the server as not listening.
-                this.simulFoin = false;
+                this.enEcoute = false;
                 if (this.ErreurEcouter != null)
                 {
                     this.ErreurEcouter(ex.Message);
@@ -735,7 +735,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                 // before the exception ends the worker. eventTCP stays set, so the next start
                 // reuses it.
                 eventTCP.Stop();
-                this.simulFoin = false;
+                this.enEcoute = false;
                 this.WriteInfoConsole(ex.Message);
                 throw ex;
             }
@@ -747,7 +747,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnCommand4_Click(object sender, EventArgs e)
+        private void butClear_Click(object sender, EventArgs e)
         {
             this.txtConsole.Clear();
         }
@@ -756,7 +756,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnCommand3_Click(object sender, EventArgs e)
+        private void mnuAbout_Click(object sender, EventArgs e)
         {
             // Opened without blocking, like the parameter window.
             Views.AboutForm version = new Views.AboutForm();
@@ -767,7 +767,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnCommand2_Click(object sender, EventArgs e)
+        private void butRam_Click(object sender, EventArgs e)
         {
             try
             {
@@ -879,9 +879,9 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
         }
 
         /// <summary>
-        /// Builds the controls and wires the events. butListen raises btnCommand1_Click on
-        /// CheckStateChanged, mnuAbout opens the About window, butMounter starts hidden, and Load,
-        /// Paint, FormClosing and Resize are connected to this form's handlers.
+        /// Builds the controls and wires the events. butListen raises butListen_CheckStateChanged,
+        /// mnuAbout opens the About window, butMounter starts hidden, and Load, Paint, FormClosing
+        /// and Resize are connected to this form's handlers.
         /// </summary>
         private void InitializeComponent()
         {
@@ -957,7 +957,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             this.mnuAbout.Name = "mnuAbout";
             this.mnuAbout.Size = new System.Drawing.Size(122, 22);
             this.mnuAbout.Text = "";
-            this.mnuAbout.Click += new System.EventHandler(this.btnCommand3_Click);
+            this.mnuAbout.Click += new System.EventHandler(this.mnuAbout_Click);
             // 
             // mnuSeparator
             // 
@@ -1000,7 +1000,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             this.butQuit.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.butQuit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.butQuit.ToolTipText = "";
-            this.butQuit.Click += new System.EventHandler(this.mnuQuitter2_Click);
+            this.butQuit.Click += new System.EventHandler(this.butQuit_Click);
             // 
             // butListen
             // 
@@ -1014,7 +1014,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             this.butListen.Text = "";
             this.butListen.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.butListen.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.butListen.CheckStateChanged += new System.EventHandler(this.btnCommand1_Click);
+            this.butListen.CheckStateChanged += new System.EventHandler(this.butListen_CheckStateChanged);
             // 
             // butParam
             // 
@@ -1037,7 +1037,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             this.butClear.Name = "butClear";
             this.butClear.Size = new System.Drawing.Size(52, 52);
             this.butClear.ToolTipText = "";
-            this.butClear.Click += new System.EventHandler(this.btnCommand4_Click);
+            this.butClear.Click += new System.EventHandler(this.butClear_Click);
             // 
             // toolSeparator
             // 
@@ -1230,7 +1230,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             this.butRam.TabIndex = 7;
             this.butRam.Text = "";
             this.butRam.UseVisualStyleBackColor = true;
-            this.butRam.Click += new System.EventHandler(this.btnCommand2_Click);
+            this.butRam.Click += new System.EventHandler(this.butRam_Click);
             // 
             // lblRam
             // 
