@@ -94,9 +94,6 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
             try
             {
 
-                // This true value is replaced a few lines below by the SimulFoin setting, so that
-                // setting alone picks the branch.
-                simulFoin = true;
                 // chargement des paramétres
                 portNumber = magic.Properties.Settings.Default.PortNumber;
                 // The same collection object is read by the listener loop on the worker thread.
@@ -674,7 +671,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                     Socket LastSocket = eventTCP.AcceptSocket();
                     // Reduces the remote endpoint to its address text, which is what listeIpAuth
                     // is compared against and what the console shows.
-                    IPc = System.Net.IPAddress.Parse(((IPEndPoint)LastSocket.RemoteEndPoint).Address.ToString()).ToString();
+                    IPc = ((IPEndPoint)LastSocket.RemoteEndPoint).Address.ToString();
                     // A reverse lookup on every connection; an address with no reverse entry is
                     // shown as its own name.
                     try
@@ -700,8 +697,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC
                             this.WriteInfoConsole(string.Format(magic.Resource1.connect_accept , IPc, IPcname));
                             NetworkStream ns = new NetworkStream(LastSocket);
                             StreamWriter sw = new StreamWriter(ns, System.Text.Encoding.Default);
-                            int n = 0;
-                            n = LastSocket.Receive(bytes, bytes.Length, SocketFlags.None);
+                            int n = LastSocket.Receive(bytes, bytes.Length, SocketFlags.None);
                             // Decoded with the system encoding, the one the reply is written with.
                             wMagic.VidHosp = System.Text.Encoding.Default.GetString(bytes, 0, n);
                             // Process turns wMagic.VidHosp into wMagic.AnoHosp; that state is
