@@ -13,7 +13,7 @@ namespace DosDeviceLinks
 	class DosDevice
 	{
 		/// <summary>
-		/// The methods below pass literal flags; the 2 used for removal equals DefineFlagRemove.
+		/// Flags of DefineDosDevice; the removal below passes DefineFlagRemove.
 		/// </summary>
 		internal const uint DefineFlagRawPath = 1;
 		internal const uint DefineFlagRemove = 2;
@@ -46,7 +46,7 @@ namespace DosDeviceLinks
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static string RemoveLinkAndGetError(string deviceName, string targetPath)
 		{
-			DefineDosDevice(2, deviceName, targetPath);
+			DefineDosDevice(DefineFlagRemove, deviceName, targetPath);
 			// Reads the error code right after the remove call, before any other call can
 			// overwrite it.
 			string errorText = new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error()).ToString();
