@@ -156,15 +156,15 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(16, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "60" + "                   ", Nir2011);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "60" + "                   ", Nir2011);
                         NIR163Error60++;
                         break;
                     case "0":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "61" + "                   ", Nir2011);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "61" + "                   ", Nir2011);
                         NIR163Error61++;
                         break;
                     case "1":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "K1" + "1                  ", Nir2011);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "K1" + "1                  ", Nir2011);
                         NIR163++;
                         break;
                     default:
@@ -183,11 +183,11 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(17, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "70                        ", Nir2011);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "70                        ", Nir2011);
                         DatNaiss163 ++;
                         break;
                     case "0":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "78                        ", Nir2011);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "78                        ", Nir2011);
                         DatNaiss163Error ++;
                         break;
                     default:
@@ -207,11 +207,11 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(18, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "72                   ", Nir2011);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "72                   ", Nir2011);
                         Sexe163 ++;
                         break;
                     case "0":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "79                   ", Nir2011);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "79                   ", Nir2011);
                         Sexe163Error ++;
                         break;
                     default:
@@ -231,7 +231,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "35                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "35                   ", EnrgAnoHosp.Substring(37, 20));
                         IDADMSej163 ++;
                         break;
                     default:
@@ -250,7 +250,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(57, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "84                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "84                   ", EnrgAnoHosp.Substring(37, 20));
                         CodeGR163Error ++;
                         break;
                     default:
@@ -267,7 +267,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(58, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "85                        ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "85                        ", EnrgAnoHosp.Substring(37, 20));
                         TM163 ++;
                         break;
                     default:
@@ -285,7 +285,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "98                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "98                   ", EnrgAnoHosp.Substring(37, 20));
                         PECFJ163 ++;
                         break;
                     default:
@@ -302,7 +302,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(60, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "T4                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "T4                   ", EnrgAnoHosp.Substring(37, 20));
                         NATASS163 ++;
                         break;
                     default:
@@ -319,7 +319,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(61, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "43                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "43                   ", EnrgAnoHosp.Substring(37, 20));
                         TYPCTR163++;
                         break;
                     default:
@@ -337,7 +337,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "31                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "31                   ", EnrgAnoHosp.Substring(37, 20));
                         SEJFACTA163 ++;
                         break;
                     default:
@@ -356,7 +356,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "33                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "33                   ", EnrgAnoHosp.Substring(37, 20));
                         NONFACTA163 ++;
                         break;
                     default:
@@ -376,7 +376,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "32                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "32                   ", EnrgAnoHosp.Substring(37, 20));
                         Fact18Eur163Error ++;
                         break;
 
@@ -400,7 +400,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "60                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "60                   ", EnrgAnoHosp.Substring(37, 20));
                         NBVENFAC163 ++;
                         break;
 
@@ -423,7 +423,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "37                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "37                   ", EnrgAnoHosp.Substring(37, 20));
                         MntTm163 ++;
                         break;
 
@@ -447,7 +447,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "41                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "41                   ", EnrgAnoHosp.Substring(37, 20));
                         MntFj163 ++;
                         break;
 
@@ -470,7 +470,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "42                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "42                   ", EnrgAnoHosp.Substring(37, 20));
                         MntRembAm163 ++;
                         break;
 
@@ -494,7 +494,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "4Q                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "4Q                   ", EnrgAnoHosp.Substring(37, 20));
                         MntMajorPs163Error ++;
                         break;
 
@@ -517,7 +517,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "4R                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "4R                   ", EnrgAnoHosp.Substring(37, 20));
                         MntBr163Error ++;
                         break;
 
@@ -540,7 +540,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "44                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "44                   ", EnrgAnoHosp.Substring(37, 20));
                         TauxRemb163Error ++;
                         break;
 
@@ -563,7 +563,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "Q6                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "Q6                   ", EnrgAnoHosp.Substring(37, 20));
                         BenefCMU163Error ++;
                         break;
 
@@ -586,7 +586,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "BX                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "BX                   ", EnrgAnoHosp.Substring(37, 20));
                         NoAdmMere163Error ++;
                         break;
 
@@ -610,7 +610,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "BZ                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "BZ                   ", EnrgAnoHosp.Substring(37, 20));
                         HospNNMere163Error ++;
                         break;
 
@@ -633,7 +633,7 @@ namespace magic
                 {
 
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "IB                   ", EnrgAnoHosp.Substring(37, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "IB                   ", EnrgAnoHosp.Substring(37, 20));
                         HospPO163Error ++;
                         break;
 
@@ -659,17 +659,17 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(19, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "60" + "                   ", Nir2012);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "60" + "                   ", Nir2012);
                         Nir186Error60 ++;
 						break;
 
                     case "0":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "61" + "                   ", Nir2012);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "61" + "                   ", Nir2012);
                         Nir186Error61 ++;
 						break;
 
                     case "1":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "S1" + "1                  ", Nir2012);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "S1" + "1                  ", Nir2012);
                         Nir186 ++;
 						break;
 
@@ -689,11 +689,11 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(20, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "70                        ", Nir2012);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "70                        ", Nir2012);
                         DatNaiss186 ++;
                         break;
                     case "0":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "78                        ", Nir2012);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "78                        ", Nir2012);
                         DatNaiss186Error ++;
                         break;
                     default:
@@ -713,12 +713,12 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(21, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "72                        ", Nir2012);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "72                        ", Nir2012);
                         Sexe186 ++;
 						break;
 
                     case "0":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "79                        ", Nir2012);
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "79                        ", Nir2012);
                         Sexe186Error ++;
 						break;
 
@@ -738,7 +738,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(22, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "35                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "35                   ", EnrgAnoHosp.Substring(40, 20));
                         IdAdminSej186Error ++;
 						break;
 
@@ -758,7 +758,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(60, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "84                        ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "84                        ", EnrgAnoHosp.Substring(40, 20));
                         CodeGR186Error ++;
 						break;
 
@@ -776,7 +776,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(61, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "87                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "87                   ", EnrgAnoHosp.Substring(40, 20));
                         TM186 ++;
 						break;
 
@@ -794,7 +794,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(62, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "98                        ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "98                        ", EnrgAnoHosp.Substring(40, 20));
                         PECFJ186 ++;
 						break;
 
@@ -812,7 +812,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(63, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "T8                        ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "T8                        ", EnrgAnoHosp.Substring(40, 20));
                         NatAssur186Error ++;
 						break;
 
@@ -830,7 +830,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(64, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "43                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "43                   ", EnrgAnoHosp.Substring(40, 20));
                         TypeContratOc186Error ++;
 						break;
 
@@ -848,7 +848,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(65, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "31                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "31                   ", EnrgAnoHosp.Substring(40, 20));
                         SejFactAm186Error ++;
 						break;
 
@@ -867,7 +867,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(66, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "33                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "33                   ", EnrgAnoHosp.Substring(40, 20));
                         MotNonFactAm186Error ++;
 						break;
 
@@ -886,7 +886,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(67, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "32                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "32                   ", EnrgAnoHosp.Substring(40, 20));
                         Fact186Error ++;
 						break;
 
@@ -906,7 +906,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(68, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "60                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "60                   ", EnrgAnoHosp.Substring(40, 20));
                         Nb186Error ++;
 						break;
 
@@ -927,7 +927,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(69, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "37                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "37                   ", EnrgAnoHosp.Substring(40, 20));
                         MntTm186Error ++;
 						break;
 
@@ -948,7 +948,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(70, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "41                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "41                   ", EnrgAnoHosp.Substring(40, 20));
                         MntFj186Error ++;
 						break;
 
@@ -969,7 +969,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(71, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "42                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "42                   ", EnrgAnoHosp.Substring(40, 20));
                         MntRembAm186Error ++;
 						break;
 
@@ -991,7 +991,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(72, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "4Q                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "4Q                   ", EnrgAnoHosp.Substring(40, 20));
                         MntMajorPs186Error ++;
 						break;
 
@@ -1012,7 +1012,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(73, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "4R                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "4R                   ", EnrgAnoHosp.Substring(40, 20));
                         MntBr186Error ++;
 						break;
 
@@ -1033,7 +1033,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(74, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "44                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "44                   ", EnrgAnoHosp.Substring(40, 20));
                         TauxRemb186Error ++;
 						break;
 
@@ -1054,7 +1054,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(75, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "Q6                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "Q6                   ", EnrgAnoHosp.Substring(40, 20));
                         BenefCMU186Error ++;
 						break;
 
@@ -1075,7 +1075,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(76, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "BX                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "BX                   ", EnrgAnoHosp.Substring(40, 20));
                         NoadmMere186Error ++;
 						break;
 
@@ -1097,7 +1097,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(77, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "BZ                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "BZ                   ", EnrgAnoHosp.Substring(40, 20));
                         HospNNMere186Error ++;
 						break;
 
@@ -1118,7 +1118,7 @@ namespace magic
                 switch (EnrgAnoHosp.Substring(78, 1))
                 {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "IB                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "IB                   ", EnrgAnoHosp.Substring(40, 20));
                         HospPO186Error ++;
 						break;
 
@@ -1138,15 +1138,15 @@ namespace magic
 				switch(EnrgAnoHosp.Substring(79,1))
 				    {
                     case " ":
-                        sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "DA                   ", EnrgAnoHosp.Substring(40, 20));
+                        sw.WriteLine(EnrgAno + "{0, -25}" + "DA                   ", EnrgAnoHosp.Substring(40, 20));
                         DateHospit186Error ++;
 						break;
 					    case "0":
-                            sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "DB                   ", EnrgAnoHosp.Substring(40, 20));
+                            sw.WriteLine(EnrgAno + "{0, -25}" + "DB                   ", EnrgAnoHosp.Substring(40, 20));
                             DateHospit186 ++;
 						   break;
 					    case "1":
-                            sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "DD                   ", EnrgAnoHosp.Substring(40, 20));
+                            sw.WriteLine(EnrgAno + "{0, -25}" + "DD                   ", EnrgAnoHosp.Substring(40, 20));
                             DateHospit186Error2 ++;
 						   break;
 					    default:
@@ -1165,7 +1165,7 @@ namespace magic
 					switch (EnrgAnoHosp.Substring(80, 1))
 				    {
                     case " ":
-						sw.WriteLine(@"68F69999XXXXXXX_" + "{0, -25}" + "87                   ",EnrgAnoHosp.Substring(40,20));
+						sw.WriteLine(EnrgAno + "{0, -25}" + "87                   ",EnrgAnoHosp.Substring(40,20));
 						MntTotRembAmc186Error ++;
 						break;
 					    default:
@@ -1384,7 +1384,7 @@ namespace magic
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RunChecks(string @Enreg, StreamWriter o, string[] m1)
+        private void RunChecks(string Enreg, StreamWriter o, string[] m1)
 		{
 			try
 			{
@@ -1409,7 +1409,7 @@ namespace magic
 				while((bi=o.ReadLine()) != null)
 				{
 					NbTotInput ++;
-					if(bi.StartsWith(@"68F69999XXXXXXX") == true)
+					if(bi.StartsWith(@"68F69999XXXXXXX"))
 					{
 						CtlEnregMagic ++;
 						continue;
@@ -1471,7 +1471,7 @@ namespace magic
         {
             try
             {
-                if (File.Exists(FileName) == false)
+                if (!File.Exists(FileName))
                 {
                     throw new FileNotFoundException("Impossible d'ouvrir " + "68F69999XXXXXXX.20042011_" + " pour traitement", FileName);
                 }
