@@ -1384,13 +1384,13 @@ namespace magic
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RunChecks(string Enreg, StreamWriter o, string[] m1)
+        private void RunChecks(string Enreg, StreamWriter sw, string[] controles)
 		{
 			try
 			{
-			foreach (string MethodR in m1)
+			foreach (string MethodR in controles)
 			{
-                GetType().InvokeMember(MethodR, BindingFlags.InvokeMethod, null, this, new object[2] { Enreg, o });
+                GetType().InvokeMember(MethodR, BindingFlags.InvokeMethod, null, this, new object[2] { Enreg, sw });
 				
 			}
 			}
